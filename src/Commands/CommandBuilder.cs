@@ -1,5 +1,6 @@
 using System;
 using Galrora.CloudPad.NoteManagers;
+using BuiltIn = Galrora.CloudPad.Commands.CommandNames;
 
 namespace Galrora.CloudPad.Commands
 {
@@ -24,7 +25,7 @@ namespace Galrora.CloudPad.Commands
                 case BuiltIn.PrintCurrentView:
                     return PrintCurrentView();
 
-                case BuiltIn.PriorityView:
+                case BuiltIn.PriorityNotesView:
                     // Links carry no priority argument, so this view always starts at Low and
                     // above.
                     return PriorityNotesView(PriorityLevelEnum.Low);
@@ -89,7 +90,7 @@ namespace Galrora.CloudPad.Commands
         public static CommandEventParamArgs<PriorityLevelEnum> PriorityNotesView(PriorityLevelEnum priority)
         {
             return new CommandEventParamArgs<PriorityLevelEnum>(
-                                    BuiltIn.PriorityView,
+                                    BuiltIn.PriorityNotesView,
                                     priority, CommandTypeEnum.ViewChange, true);
         }
         // --------------------------------------------------------------------------

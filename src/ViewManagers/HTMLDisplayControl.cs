@@ -6,6 +6,7 @@ using System.IO;
 using Galrora.CloudPad.XHtmlReporting;
 using System.Web;
 using Galrora.CloudPad.NoteManagers;
+using BuiltIn = Galrora.CloudPad.Commands.CommandNames;
 
 namespace Galrora.CloudPad.ViewManagers
 {
@@ -29,7 +30,7 @@ namespace Galrora.CloudPad.ViewManagers
             // shared constant for it.
             this.AddSupportedCommand("NoteView", DisplayNoteView);
             this.AddSupportedCommand(BuiltIn.SearchResults, DisplaySearchResults);
-            this.AddSupportedCommand(BuiltIn.PriorityView, DisplayPriorityNotesView);
+            this.AddSupportedCommand(BuiltIn.PriorityNotesView, DisplayPriorityNotesView);
             this.AddSupportedCommand(BuiltIn.PrintCurrentView, ProcessPrintRequest);
             // Css is read once here; later changes to the file are only seen after LoadCssData is
             // called again.
