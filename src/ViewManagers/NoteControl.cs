@@ -265,6 +265,9 @@ namespace Galrora.CloudPad.ViewManagers
                 // A new note has nothing to reload, so the view moves to the tag cloud instead.
                 if (IsNewNote(ActiveNote))
                 {
+                    // The form is reset first, so the view change does not ask about the discarded
+                    // edits again.
+                    NoteToForm(ActiveNote);
                     RaiseEventAddCommandToQueue(this, CommandBuilder.CloudTagView());
                 }
                 else
