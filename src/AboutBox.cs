@@ -13,7 +13,7 @@ namespace Galrora.CloudPad
             PictureBox logo = new PictureBox();
             logo.Image = Properties.Resources.LargeTagCloud;
             logo.Location = new Point(12, 12);
-            logo.SizeMode = PictureBoxSizeMode.AutoSize;
+            logo.Size = logo.Image.Size;
             Label about = new Label();
             about.AutoSize = true;
             about.Location = new Point(90, 20);
