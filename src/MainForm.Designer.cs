@@ -81,7 +81,7 @@ namespace Galrora.CloudPad
             this.ButtonCloudTag.Name = "ButtonCloudTag";
             this.ButtonCloudTag.Text = "Tag Cloud";
             this.ButtonCloudTag.ToolTipText = "Show all tags, sized by how many notes carry them.";
-            this.ButtonCloudTag.Click += new System.EventHandler(this.CloudTag_Click);
+            this.ButtonCloudTag.Click += new System.EventHandler(this.ToolbarCommand_Click);
             // 
             // ButtonAllNotes
             // 
@@ -89,7 +89,7 @@ namespace Galrora.CloudPad
             this.ButtonAllNotes.Name = "ButtonAllNotes";
             this.ButtonAllNotes.Text = "All Notes";
             this.ButtonAllNotes.ToolTipText = "List all notes by title.";
-            this.ButtonAllNotes.Click += new System.EventHandler(this.AllNotes_Click);
+            this.ButtonAllNotes.Click += new System.EventHandler(this.ToolbarCommand_Click);
             // 
             // ButtonPriorityNotes
             // 
@@ -97,7 +97,7 @@ namespace Galrora.CloudPad
             this.ButtonPriorityNotes.Name = "ButtonPriorityNotes";
             this.ButtonPriorityNotes.Text = "Priority";
             this.ButtonPriorityNotes.ToolTipText = "List the notes with a priority, highest first.";
-            this.ButtonPriorityNotes.Click += new System.EventHandler(this.PriorityNotes_Click);
+            this.ButtonPriorityNotes.Click += new System.EventHandler(this.ToolbarCommand_Click);
             // 
             // ButtonSearchNotes
             // 
@@ -105,7 +105,7 @@ namespace Galrora.CloudPad
             this.ButtonSearchNotes.Name = "ButtonSearchNotes";
             this.ButtonSearchNotes.Text = "Search";
             this.ButtonSearchNotes.ToolTipText = "Search the notes.";
-            this.ButtonSearchNotes.Click += new System.EventHandler(this.SearchNotes_Click);
+            this.ButtonSearchNotes.Click += new System.EventHandler(this.ToolbarCommand_Click);
             // 
             // ButtonAddNote
             // 
@@ -113,7 +113,7 @@ namespace Galrora.CloudPad
             this.ButtonAddNote.Name = "ButtonAddNote";
             this.ButtonAddNote.Text = "New Note";
             this.ButtonAddNote.ToolTipText = "Create a new note.";
-            this.ButtonAddNote.Click += new System.EventHandler(this.AddNote_Click);
+            this.ButtonAddNote.Click += new System.EventHandler(this.ToolbarCommand_Click);
             // 
             // ButtonPrintAction
             // 
@@ -121,7 +121,7 @@ namespace Galrora.CloudPad
             this.ButtonPrintAction.Name = "ButtonPrintAction";
             this.ButtonPrintAction.Text = "Print";
             this.ButtonPrintAction.ToolTipText = "Print the current view.";
-            this.ButtonPrintAction.Click += new System.EventHandler(this.PrintAction_Click);
+            this.ButtonPrintAction.Click += new System.EventHandler(this.ToolbarCommand_Click);
             // 
             // ButtonHelp
             // 
@@ -129,7 +129,7 @@ namespace Galrora.CloudPad
             this.ButtonHelp.Name = "ButtonHelp";
             this.ButtonHelp.Text = "About";
             this.ButtonHelp.ToolTipText = "About Cloud Pad.";
-            this.ButtonHelp.Click += new System.EventHandler(this.Help_Click);
+            this.ButtonHelp.Click += new System.EventHandler(this.ToolbarCommand_Click);
             this.ButtonMovePrevious.Enabled = false;
             this.ButtonMoveNext.Enabled = false;
             // 

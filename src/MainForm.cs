@@ -24,6 +24,7 @@ namespace Galrora.CloudPad
         private readonly Queue<Tuple<CommandEventArgs, int>> _commandQueue
                             = new Queue<Tuple<CommandEventArgs, int>>();
         private readonly List<BaseViewManager> _views = new List<BaseViewManager>();
+        private readonly Dictionary<ToolStripItem, Func<CommandEventArgs>> _toolbarCommands;
         private BaseViewManager _activeView;
         private bool _queueScheduled;
 
@@ -42,6 +43,16 @@ namespace Galrora.CloudPad
                 view.AddCommandToQueue += View_AddCommandToQueue;
                 _views.Add(view);
             }
+            _toolbarCommands = new Dictionary<ToolStripItem, Func<CommandEventArgs>>
+            {
+                { ButtonCloudTag, CommandBuilder.CloudTagView },
+                { ButtonAllNotes, CommandBuilder.AllNotesView },
+                { ButtonPriorityNotes, () => CommandBuilder.PriorityNotesView(PriorityLevelEnum.Low) },
+                { ButtonSearchNotes, CommandBuilder.SearchMode },
+                { ButtonAddNote, CommandBuilder.NoteCreate },
+                { ButtonPrintAction, CommandBuilder.PrintCurrentView },
+                { ButtonHelp, CommandBuilder.DisplayAbout }
+            };
             Text = ProgramName;
         }
         // --------------------------------------------------------------------------
@@ -177,39 +188,9 @@ namespace Galrora.CloudPad
             QueueCommand(_history.GetNext(), HistoryMoveForward);
         }
         // --------------------------------------------------------------------------
-        private void CloudTag_Click(object sender, EventArgs e)
+        private void ToolbarCommand_Click(object sender, EventArgs e)
         {
-            QueueCommand(CommandBuilder.CloudTagView(), NoHistoryMove);
-        }
-        // --------------------------------------------------------------------------
-        private void AllNotes_Click(object sender, EventArgs e)
-        {
-            QueueCommand(CommandBuilder.AllNotesView(), NoHistoryMove);
-        }
-        // --------------------------------------------------------------------------
-        private void PriorityNotes_Click(object sender, EventArgs e)
-        {
-            QueueCommand(CommandBuilder.PriorityNotesView(PriorityLevelEnum.Low), NoHistoryMove);
-        }
-        // --------------------------------------------------------------------------
-        private void SearchNotes_Click(object sender, EventArgs e)
-        {
-            QueueCommand(CommandBuilder.SearchMode(), NoHistoryMove);
-        }
-        // --------------------------------------------------------------------------
-        private void AddNote_Click(object sender, EventArgs e)
-        {
-            QueueCommand(CommandBuilder.NoteCreate(), NoHistoryMove);
-        }
-        // --------------------------------------------------------------------------
-        private void PrintAction_Click(object sender, EventArgs e)
-        {
-            QueueCommand(CommandBuilder.PrintCurrentView(), NoHistoryMove);
-        }
-        // --------------------------------------------------------------------------
-        private void Help_Click(object sender, EventArgs e)
-        {
-            QueueCommand(CommandBuilder.DisplayAbout(), NoHistoryMove);
+            QueueCommand(_toolbarCommands[(ToolStripItem)sender](), NoHistoryMove);
         }
         #endregion
     }
