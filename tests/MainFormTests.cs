@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Galrora.CloudPad.Commands;
 using Galrora.CloudPad.NoteManagers;
@@ -100,6 +101,19 @@ namespace Galrora.CloudPad.Tests
             Assert.False(Button("ButtonMovePrevious").Enabled || Button("ButtonMoveNext").Enabled);
 
             Assert.Equal(new[] { "a", "b" }, OpenNotes().GetNote(1).Tags.ToArray());
+        }
+
+        [Fact]
+        public void ALinkInAPageQueuesItsCommandInsteadOfNavigating()
+        {
+            TestNotes.Save(OpenNotes(), "Trip", "", PriorityLevelEnum.None, "two words");
+            Start();
+            WebBrowserNavigatingEventArgs link = new WebBrowserNavigatingEventArgs(new Uri("about:TagView=two%20words"), "");
+            typeof(HTMLDisplayControl).GetMethod("WebBrowser_Navigating", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(Find<HTMLDisplayControl>("HtmlView"), new object[] { null, link });
+            Pump();
+            Assert.True(link.Cancel);
+            Assert.Equal("Cloud Pad - two words Tag", _form.Text);
         }
 
         [Fact]

@@ -187,8 +187,9 @@ namespace Galrora.CloudPad.ViewManagers
                 {
                     command  = HttpUtility.UrlDecode(uriPath);                                
                 }
-                // The command is queued rather than run here, so the page change happens through
-                // the normal command flow and history.
+                // The browser does not follow the link; the command is queued instead, so the page
+                // change happens through the normal command flow and history.
+                e.Cancel = true;
                 this.RaiseEventAddCommandToQueue(this, 
                                                  CommandBuilder.Named(command, argument));
             }
