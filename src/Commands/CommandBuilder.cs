@@ -42,7 +42,7 @@ namespace Galrora.CloudPad.Commands
                 case BuiltIn.NoteCreate:
                     return NoteCreate();
 
-                case "NoteView":
+                case BuiltIn.NoteView:
                     // The argument must be a number; an empty argument converts to 0, other text
                     // throws FormatException.
                     return NoteView(Convert.ToInt32(argument));
@@ -107,8 +107,7 @@ namespace Galrora.CloudPad.Commands
         // --------------------------------------------------------------------------
         public static CommandEventParamArgs<int> NoteView(int id)
         {
-            // This name must match the literal registered in HTMLDisplayControl.
-            return new CommandEventParamArgs<int>("NoteView", id,
+            return new CommandEventParamArgs<int>(BuiltIn.NoteView, id,
                             CommandTypeEnum.ViewChange, true);
         }
         // --------------------------------------------------------------------------

@@ -26,9 +26,7 @@ namespace Galrora.CloudPad.ViewManagers
             this.AddSupportedCommand(BuiltIn.CloudTagView, DisplayCloudTagView);
             this.AddSupportedCommand(BuiltIn.AllNotesView, DisplayAllNotesView);
             this.AddSupportedCommand(BuiltIn.TagView, DisplayTagView);
-            // This name must match the literal used in CommandBuilder, since neither side uses a
-            // shared constant for it.
-            this.AddSupportedCommand("NoteView", DisplayNoteView);
+            this.AddSupportedCommand(BuiltIn.NoteView, DisplayNoteView);
             this.AddSupportedCommand(BuiltIn.SearchResults, DisplaySearchResults);
             this.AddSupportedCommand(BuiltIn.PriorityNotesView, DisplayPriorityNotesView);
             this.AddSupportedCommand(BuiltIn.PrintCurrentView, ProcessPrintRequest);

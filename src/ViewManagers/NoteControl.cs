@@ -24,8 +24,8 @@ namespace Galrora.CloudPad.ViewManagers
         public NoteControl()
         {
             InitializeComponent();
-            AddSupportedCommand("NoteCreate", CreateNote);
-            AddSupportedCommand("NoteEdit", EditNote);
+            AddSupportedCommand(CommandNames.NoteCreate, CreateNote);
+            AddSupportedCommand(CommandNames.NoteEdit, EditNote);
         }
         
         /// <summary>
