@@ -60,12 +60,12 @@ namespace Galrora.CloudPad.NoteManagers
         {
             get 
             {   
-                List<INoteSummary> mapProcess = new List<INoteSummary>();
+                List<INoteSummary> summaries = new List<INoteSummary>();
                 foreach (int id in InfoCache.NoteIds)
                 {
-                    mapProcess.Add(InfoCache.GetNoteSummary(id));
+                    summaries.Add(InfoCache.GetNoteSummary(id));
                 }
-                return mapProcess;
+                return summaries;
             }
         }
         #endregion

@@ -223,9 +223,10 @@ namespace Galrora.CloudPad.ViewManagers
         
         private void EditNote(CommandEventArgs command)
         {
-            // Assumes NoteEdit commands carry an int argument; any other args type leaves p null.
-            var p = (command as CommandEventParamArgs<int>);
-            LoadNote(p.Argument);
+            // Assumes NoteEdit commands carry an int argument; any other args type leaves
+            // noteCommand null.
+            var noteCommand = command as CommandEventParamArgs<int>;
+            LoadNote(noteCommand.Argument);
 
             UpdateControls();
             UpdateFormTitle(ActiveNote.Title);

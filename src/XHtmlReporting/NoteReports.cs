@@ -111,8 +111,8 @@ namespace Galrora.CloudPad.XHtmlReporting
         {
             // The dictionary maps each tag to its note count, and the counts decide each tag's
             // size tier.
-            IDictionary<string, int> tagsDiags = noteManager.GetTagInformation();
-            List<string> sortedTags = new List<string>(tagsDiags.Keys);
+            IDictionary<string, int> tagCounts = noteManager.GetTagInformation();
+            List<string> sortedTags = new List<string>(tagCounts.Keys);
             // CompareTo follows current-culture ordering, so the tag order can change with the
             // machine's culture.
             sortedTags.Sort(
@@ -123,7 +123,7 @@ namespace Galrora.CloudPad.XHtmlReporting
 
             // The selector is built from the same counts it is later asked about, so GetFontSize
             // never sees a value outside its range.
-            FontSizeSelector selector = new FontSizeSelector(tagsDiags.Values, NumberOfTagSizes);
+            FontSizeSelector selector = new FontSizeSelector(tagCounts.Values, NumberOfTagSizes);
             string separator = " ";
 
             string html = "<div class=\"CloudTag\">\n";
@@ -138,7 +138,7 @@ namespace Galrora.CloudPad.XHtmlReporting
                     content += separator;
                 }
                 string itemClass
-                   = "CloudTagItem CloudTagItemSize" + selector.GetFontSize(tagsDiags[tag]);
+                   = "CloudTagItem CloudTagItemSize" + selector.GetFontSize(tagCounts[tag]);
                 // The tag is passed as both the link parameter and the display text.
                 content += XHtmlCommandLink(itemClass, CommandNames.TagView, tag, tag);
             }
@@ -294,7 +294,7 @@ namespace Galrora.CloudPad.XHtmlReporting
         public static string XHtmlNoteHeaderBlock(INoteSummary note, bool noteEditLink)
         {
             // This encodes to the same ", " text; it separates the tag links in the header.
-            string breakingSpaceEncoded = HttpUtility.HtmlEncode(", ");
+            string encodedTagSeparator = HttpUtility.HtmlEncode(", ");
             StringBuilder builder = new StringBuilder(); 
             builder.Append("<div class=\"NoteHeader NoteHeaderPriority");
             // The enum name becomes a class suffix, for example NoteHeaderPriority plus the level
@@ -316,7 +316,7 @@ namespace Galrora.CloudPad.XHtmlReporting
             {
                 if (tagsContents != String.Empty)
                 {
-                    tagsContents += breakingSpaceEncoded;
+                    tagsContents += encodedTagSeparator;
                 }
                 tagsContents += XHtmlCommandLink(CommandNames.TagView, tag, tag);
             }
@@ -343,12 +343,12 @@ namespace Galrora.CloudPad.XHtmlReporting
         /// be the title.
         /// </summary>
         /// <param name="command"></param>
-        /// <param name="id"></param>
+        /// <param name="argument"></param>
         /// <param name="title"></param>
         /// <returns></returns>
-        public static string XHtmlCommandLink(string command, string id, string title)
+        public static string XHtmlCommandLink(string command, string argument, string title)
         {
-            return XHtmlCommandLink(null, command, id, title);
+            return XHtmlCommandLink(null, command, argument, title);
         }
 
 
@@ -360,31 +360,31 @@ namespace Galrora.CloudPad.XHtmlReporting
         /// </summary>
         /// <param name="linkClass"></param>
         /// <param name="command"></param>
-        /// <param name="id"></param>
+        /// <param name="argument"></param>
         /// <param name="title"></param>
         /// <returns></returns>
-        public static string XHtmlCommandLink(string linkClass, string command, string id, string title)
+        public static string XHtmlCommandLink(string linkClass, string command, string argument, string title)
         {
-            // Command and id are URL-encoded and the title is HTML-encoded, because they land in
-            // the href and in the element text respectively.
+            // Command and argument are URL-encoded and the title is HTML-encoded, because they land
+            // in the href and in the element text respectively.
             string encodedCommand = HttpUtility.UrlEncode(command);
-            string encodedId = HttpUtility.UrlEncode(id);
+            string encodedArgument = HttpUtility.UrlEncode(argument);
             string encodedTitle = HttpUtility.HtmlEncode(title);
 
             if (linkClass == null)
             {
-                // The href is a bare command=id with no page or question mark, so whoever handles
-                // the link has to split it on the first equals sign.
+                // The href is a bare command=argument with no page or question mark, so whoever
+                // handles the link has to split it on the first equals sign.
                 return String.Format(
                     @"<a href=""{0}={1}"">{2}</a>",
-                    encodedCommand, encodedId, encodedTitle);
+                    encodedCommand, encodedArgument, encodedTitle);
             }
             else
             {
                 // linkClass is inserted without encoding, so callers pass fixed class names only.
                 return String.Format(
                     @"<a class=""{0}"" href=""{1}={2}"">{3}</a>",
-                    linkClass, encodedCommand, encodedId, encodedTitle);
+                    linkClass, encodedCommand, encodedArgument, encodedTitle);
             }
         }
 
