@@ -172,9 +172,9 @@ namespace Galrora.CloudPad.NoteManagers
             foreach (int id in this.InfoCache.NoteIds)
             {
                 INoteSummary summary = this.InfoCache.GetNoteSummary(id);
-                // Compares enum values as integers, so the minimum level and everything higher is
-                // included.
-                if ((int)summary.PriorityLevel >= (int)minimumPriority)
+                // Compares enum values by their underlying numbers, so the minimum level and
+                // everything higher is included.
+                if (summary.PriorityLevel >= minimumPriority)
                 {
                     summaries.Add(summary);
                 }
@@ -313,8 +313,7 @@ namespace Galrora.CloudPad.NoteManagers
         {
             // Ids 0 to 999 go to Notes_0, 1000 to 1999 to Notes_1, so note 2345 is stored in
             // Notes_2.
-            int bucketId = (int) Math.Truncate((decimal) id 
-                              / new Decimal(1000));
+            int bucketId = id / 1000;
             return Path.Combine(NotesRootPath, 
                         NotesBlockDirectoryPrefix + bucketId);
         }

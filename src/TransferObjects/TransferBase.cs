@@ -70,7 +70,7 @@ namespace Galrora.CloudPad.TransferObjects
             {
                 return null;
             }
-            return new DateTime?( XmlConvert.ToDateTime(toConvert, XmlDateTimeSerializationMode.RoundtripKind ) );
+            return XmlConvert.ToDateTime(toConvert, XmlDateTimeSerializationMode.RoundtripKind);
         }
     }
 }

@@ -29,9 +29,8 @@ namespace Galrora.CloudPad.TransferObjects
                     // A null resolver keeps the reader from fetching external DTDs or entities
                     // referenced by the file.
                     textReader.XmlResolver = null;
-                    T toReturn = (T)serializer.Deserialize(textReader);
-                    return toReturn;
-                };
+                    return (T)serializer.Deserialize(textReader);
+                }
             }
         }
 
@@ -58,7 +57,7 @@ namespace Galrora.CloudPad.TransferObjects
                    = XmlWriter.Create(textWriter, settings))
                 {
                     serializer.Serialize(writer, transferObject);
-                };
+                }
             }
         }
     }

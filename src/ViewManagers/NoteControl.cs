@@ -89,7 +89,7 @@ namespace Galrora.CloudPad.ViewManagers
             }
             // Picks the combo item by the enum name, so the designer item texts must match
             // PriorityLevelEnum names.
-            PrioritySelector.SelectedItem = (note.PriorityLevel).ToString();
+            PrioritySelector.SelectedItem = note.PriorityLevel.ToString();
         }
         
         /// <summary>

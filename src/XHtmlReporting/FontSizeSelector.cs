@@ -51,7 +51,7 @@ namespace Galrora.CloudPad.XHtmlReporting
             // Slot length is base on counts, not slots, so that
             // last possible item is still less than cut-off for
             // last slot
-            SlotLength = (decimal)(MaxCount - MinCount + 1) / (decimal)NumberOfFontSizes;
+            SlotLength = (decimal)(MaxCount - MinCount + 1) / NumberOfFontSizes;
         }
 
         /// <summary>
@@ -95,7 +95,7 @@ namespace Galrora.CloudPad.XHtmlReporting
             // With counts from 1 to 10 and 7 sizes, SlotLength is 10/7, about 1.43. A count of 1
             // maps to 1 and a count of 10 maps to truncate(9/1.43)+1 = 7. If all counts are equal,
             // the result is always 1.
-            return (int)(Math.Truncate((count - MinCount) / SlotLength)) + 1;
+            return (int)Math.Truncate((count - MinCount) / SlotLength) + 1;
         }
     }
 }

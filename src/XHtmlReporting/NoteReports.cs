@@ -326,7 +326,7 @@ namespace Galrora.CloudPad.XHtmlReporting
             builder.Append("<div class=\"NoteHeaderPriority\">");
             // A priority of None leaves the priority div empty but still outputs it, so the layout
             // stays the same.
-            if ((note.PriorityLevel != PriorityLevelEnum.None))
+            if (note.PriorityLevel != PriorityLevelEnum.None)
             {
                 builder.Append(
                     HttpUtility.HtmlEncode(note.PriorityLevel.ToString()));
